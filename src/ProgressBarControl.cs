@@ -13,7 +13,7 @@ using UICommon;
 
 namespace ProgressBarControl
 {
-    [RegisterAttribute(typeof(IControl), "ProgressBarControl")]
+    [Register(typeof(IControl), "ProgressBarControl")]
     [DefaultValueClass]
     public class ProgressBarControl : Control
     {

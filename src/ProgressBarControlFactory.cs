@@ -9,7 +9,7 @@ using Tomato.Exceptions;
 
 namespace ProgressBarControl
 {
-    [RegisterAttribute(typeof(IControlFactory), "ProgressBarControl")]
+    [Register(typeof(IControlFactory), "ProgressBarControl")]
     public class ProgressBarControlFactory : Common._3dpControl.IControlFactory
     {
         public IControl Create()

@@ -8,7 +8,7 @@ namespace ProgressBarControl
     /// This entry lists the control as a gadget in the designer's catalog.
     /// </summary>
     [ControlCatalog(Type = ControlCatalogAttribute.CatalogType.Control, controlType = ControlCatalogAttribute.ControlType.Gadget)]
-    [RegisterAttribute(typeof(IControlInfo), "ProgressBarControlInfo")]
+    [Register(typeof(IControlInfo), "ProgressBarControlInfo")]
     public class ProgressBarControlInfo : IControlInfo
     {
         public const string ControlType = "ProgressBarControl";

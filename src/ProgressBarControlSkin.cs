@@ -13,7 +13,7 @@ namespace ProgressBarControl
     /// Registered as the skin suite for ProgressBarControl, so it is picked up when that control's
     /// skin is applied.
     /// </summary>
-    [RegisterAttribute(typeof(SkinSuiteBase), typeof(global::ProgressBarControl.ProgressBarControl))]
+    [Register(typeof(SkinSuiteBase), typeof(global::ProgressBarControl.ProgressBarControl))]
     public class ProgressBarControlSkin : SkinSuiteBase
     {
         /// <summary>
