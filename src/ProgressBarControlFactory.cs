@@ -10,7 +10,7 @@ using Tomato.Exceptions;
 namespace ProgressBarControl
 {
     [Register(typeof(IControlFactory), "ProgressBarControl")]
-    public class ProgressBarControlFactory : Common._3dpControl.IControlFactory
+    public class ProgressBarControlFactory : IControlFactory
     {
         public IControl Create()
         {
@@ -25,12 +25,12 @@ namespace ProgressBarControl
         {
             if (controlTemplate == null)
             {
-                throw new System.ArgumentNullException(nameof(controlTemplate));
+                throw new ArgumentNullException(nameof(controlTemplate));
             }
 
             // The slider and text are built by their own registered factories, resolved by key, so
             // they get the same wiring as stand-alone controls.
-            var sliderFactory = Autofac.DependencyInjection.Container.ResolveKeyed<Common._3dpControl.IControlFactory>("UnitySlider");
+            var sliderFactory = DependencyInjection.Container.ResolveKeyed<IControlFactory>("UnitySlider");
             if (sliderFactory == null)
             {
                 throw new NotFoundComponentException(nameof(sliderFactory));
@@ -45,7 +45,7 @@ namespace ProgressBarControl
             var textTransform = controlTemplate.transform.Find("Text");
 
             // 创建文本
-            var textFactory = Autofac.DependencyInjection.Container.ResolveKeyed<Common._3dpControl.IControlFactory>("UnityText");
+            var textFactory = DependencyInjection.Container.ResolveKeyed<IControlFactory>("UnityText");
             if (textFactory == null)
             {
                 throw new NotFoundComponentException(nameof(textFactory));
@@ -54,7 +54,7 @@ namespace ProgressBarControl
 
             // The slider and text are mounted first, so the finished control gets both of them
             // assigned before it is returned.
-            var result = controlTemplate.AddComponentAndInitialize<global::ProgressBarControl.ProgressBarControl>();
+            var result = controlTemplate.AddComponentAndInitialize<ProgressBarControl>();
 
             result.UnitySlider = unitySlider;
             result.Text = (UnityText.UnityText)text;

@@ -13,7 +13,7 @@ namespace ProgressBarControl
     /// Registered as the skin suite for ProgressBarControl, so it is picked up when that control's
     /// skin is applied.
     /// </summary>
-    [Register(typeof(SkinSuiteBase), typeof(global::ProgressBarControl.ProgressBarControl))]
+    [Register(typeof(SkinSuiteBase), typeof(ProgressBarControl))]
     public class ProgressBarControlSkin : SkinSuiteBase
     {
         /// <summary>
@@ -33,7 +33,7 @@ namespace ProgressBarControl
 
             // GetComponent returns null when the target has no ProgressBarControl, and the slider
             // access below then fails.
-            var progress = target.GetComponent<global::ProgressBarControl.ProgressBarControl>();
+            var progress = target.GetComponent<ProgressBarControl>();
             //背景
             RegisterAsSkin(progress.UnitySlider.Background, nameof(UnityImage.UnityImage.ImageSource), new AssetSprite { Category = NAssetsDatabase.Category.UGUISprite, PackIdentifier = DefaultIdentifier, Asset = ProgressSkinDefine.Background });
             //前景
